@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class camerafollow : MonoBehaviour
+{
+
+	GameObject mytarget;
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class hidejoystick : MonoBehaviour
+{
+
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+
+}

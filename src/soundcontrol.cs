@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class soundcontrol : MonoBehaviour
+{
+	public bool soundon;
+	public float vol;
+
+	public virtual void Start()
+	{
+		soundon = true;
+		vol = 1f;
+	}
+	
+	public virtual void Update()
+	{
+		AudioListener.volume = PlayerPrefs.GetFloat("volumeintt");
+		// Alpha is the stored volume plus 0.2. Muted gives 0.2 and full gives 1.2, so the icon
+		// never fully fades.
+		float alpha = PlayerPrefs.GetFloat("volumeintt") + 0.2f;
+		Color color = guiTexture.color;
+		float setAlpha;
+		color.a = setAlpha = alpha;
+		Color setColor;
+		guiTexture.color = setColor = color;
+	}
+	
+	public virtual void OnMouseDown()
+	{
+		bool on = true;
+		if (soundon == on)
+		{
+			vol = 0;
+			PlayerPrefs.SetFloat("volumeintt", vol);
+			PlayerPrefs.Save();
+			soundon = false;
+		}
+		else if (!soundon)
+		{
+			vol = 1f;
+			PlayerPrefs.SetFloat("volumeintt", vol);
+			PlayerPrefs.Save();
+			soundon = true;
+		}
+	}
+}

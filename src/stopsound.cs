@@ -1,0 +1,103 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class stopsound : MonoBehaviour
+{
+	public bool sound;
+	[NonSerialized]
+	public static int soundck;
+	public float vol;
+	public GameObject bgtexture1;
+
+	public stopsound()
+	{
+		sound = true;
+	}
+
+	public virtual void Start()
+	{
+		// bgtexture1 starts hidden and is shown only while a press that mutes is held.
+		float alpha = 0;
+		Color color = bgtexture1.renderer.material.color;
+		float setAlpha;
+		color.a = setAlpha = alpha;
+		Color setColor;
+		bgtexture1.renderer.material.color = setColor = color;
+		// Counts launches in "soundck". On the first launch the count becomes 1, so volume
+		// defaults to 1.
+		soundck = (int)(PlayerPrefs.GetFloat("soundck") + 1);
+		PlayerPrefs.SetFloat("soundck", soundck);
+		PlayerPrefs.Save();
+		// On the first launch sound stays false, so the first tap sets volume 1 rather than
+		// muting.
+		if (!(PlayerPrefs.GetFloat("soundck") > 1))
+		{
+			PlayerPrefs.SetFloat("vol", 1f);
+			PlayerPrefs.Save();
+			sound = false;
+		}
+	}
+
+	public virtual void Update()
+	{
+		// The listener volume and this object's alpha follow "vol" every frame, so muted shows
+		// alpha 0.
+		vol = PlayerPrefs.GetFloat("vol");
+		AudioListener.volume = vol;
+		float alpha = vol;
+		Color color = renderer.material.color;
+		float setAlpha;
+		color.a = setAlpha = alpha;
+		Color setColor;
+		renderer.material.color = setColor = color;
+	}
+
+	public virtual void OnMouseDown()
+	{
+		bool on = true;
+		float shownAlpha;
+		Color shownColor;
+		float hiddenAlpha;
+		Color hiddenColor;
+		if (sound == on)
+		{
+			sound = false;
+			vol = 0;
+			PlayerPrefs.SetFloat("vol", vol);
+			PlayerPrefs.Save();
+			shownAlpha = 1f;
+			shownColor = bgtexture1.renderer.material.color;
+			float setShownAlpha;
+			shownColor.a = setShownAlpha = shownAlpha;
+			Color setShownColor;
+			bgtexture1.renderer.material.color = setShownColor = shownColor;
+		}
+		else if (!sound)
+		{
+			vol = 1f;
+			sound = true;
+			PlayerPrefs.SetFloat("vol", vol);
+			PlayerPrefs.Save();
+			hiddenAlpha = 0;
+			hiddenColor = bgtexture1.renderer.material.color;
+			float setHiddenAlpha;
+			hiddenColor.a = setHiddenAlpha = hiddenAlpha;
+			Color setHiddenColor;
+			bgtexture1.renderer.material.color = setHiddenColor = hiddenColor;
+		}
+	}
+
+	/// <summary>
+	/// Release always hides bgtexture1 again.
+	/// </summary>
+	public virtual void OnMouseUp()
+	{
+		float alpha = 0;
+		Color color = bgtexture1.renderer.material.color;
+		float setAlpha;
+		color.a = setAlpha = alpha;
+		Color setColor;
+		bgtexture1.renderer.material.color = setColor = color;
+	}
+}

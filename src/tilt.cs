@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class tilt : MonoBehaviour
+{
+	[NonSerialized]
+	public static bool h;
+
+	public virtual void Update()
+	{
+		bool on = true;
+		if (h == on)
+		{
+			Vector3 dir = Vector3.zero;
+			dir.y = -Input.acceleration.y;
+			dir.x = Input.acceleration.x;
+			// Tilt vectors longer than 1 are normalized, so a strong tilt turns no faster than a
+			// full one.
+			if (!(dir.sqrMagnitude <= 1)) 
+				dir.Normalize();
+			dir *= Time.deltaTime;
+			transform.Rotate(-dir * 100);
+		}
+	}
+}
