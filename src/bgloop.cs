@@ -40,7 +40,7 @@ public static float g = 1;
 		else {
 		test[a].SetActive(false);
 		}
-			if ( !(g <= a)) 
+			if ( !(g < test.Length)) 	//past the last bg image..
 			g = 1 ;
 		}
     }

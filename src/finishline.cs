@@ -63,10 +63,11 @@ public class finishline : MonoBehaviour
             }
 
 
-            // Merges only when the saved total is below this run's count. Saved 40 with run 50
-            // stores 90. Saved 60 with run 50 stores nothing.
-            if (!(PlayerPrefs.GetFloat("Coinscollected") >= coincouter.coincount))
+            // Adds this run's coins to the saved total and saves the level's score once, on the first
+            // frame after finishing.
+            if (this.reload == 0)
             {
+                PlayerPrefs.SetFloat("L" + Application.loadedLevel, levels.score);	//the score that scorecurrent shows..
                 coincouter.coincount += PlayerPrefs.GetFloat("Coinscollected");
                 PlayerPrefs.SetFloat("Coinscollected", coincouter.coincount);	//sets values in registry..
                 PlayerPrefs.Save();

@@ -29,13 +29,11 @@ public class stopsound : MonoBehaviour
 		soundck = (int)(PlayerPrefs.GetFloat("soundck") + 1);
 		PlayerPrefs.SetFloat("soundck", soundck);
 		PlayerPrefs.Save();
-		// On the first launch sound stays false, so the first tap sets volume 1 rather than
-		// muting.
+		// On the first launch the volume is 1 and sound stays true, so the first tap mutes.
 		if (!(PlayerPrefs.GetFloat("soundck") > 1))
 		{
 			PlayerPrefs.SetFloat("vol", 1f);
 			PlayerPrefs.Save();
-			sound = false;
 		}
 	}
 

@@ -1,0 +1,24 @@
+using UnityEngine;
+using Xunit;
+
+// The engine is global state, so the tests run one at a time, each on an emptied engine.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class scene
+{
+    protected scene() { Host.Reset("menu", "levels", "level1", "level2", "Endless"); }
+
+    // level1 as the example builds it, played until the countdown is over.
+    protected static GameObject level1()
+    {
+        Host.onLoad = example.level;
+        Application.LoadLevel("level1");
+        Host.Frames(100);
+        return GameObject.Find("Carbody");
+    }
+
+    protected static T add<T>(string name, params System.Type[] parts) where T : Component
+    {
+        return new GameObject(name, parts).AddComponent<T>();
+    }
+}
