@@ -24,7 +24,7 @@ public static class example
         var coin = new GameObject("Coins1", typeof(Collider), typeof(coincontrol));
         coin.transform.position = new Vector3(20, 5, 0);
         coin.GetComponent<coincontrol>().shine = new GameObject("shine");
-        new GameObject("coinlabel", typeof(TextMesh), typeof(coincouter), typeof(coinsave));
+        new GameObject("coinlabel", typeof(TextMesh), typeof(coinsave));
         new GameObject("finishline", typeof(Collider), typeof(AudioSource), typeof(finishline)).transform.position = new Vector3(60, 5, 0);
         new GameObject("finishmenu");
         new GameObject("Controls");
