@@ -1,6 +1,6 @@
 // Stand-in for the engine's built-in components as far as the scripts call them. Plain: no renderer,
-// no sound output, and a physics step with no collision detection (Host raises collisions and
-// triggers with SendMessage).
+// no sound output, and a physics step with no gravity and no collision detection (Host raises
+// collisions and triggers with SendMessage).
 using System.Collections.Generic;
 
 namespace UnityEngine

@@ -1,7 +1,6 @@
 // Stand-in for the engine's object model: Object, GameObject, Component, Behaviour, MonoBehaviour and
 // Transform. No scene file and no hierarchy: a test or the example builds the objects a scene holds.
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -67,7 +66,6 @@ namespace UnityEngine
             Host.objects.Add(this);
         }
 
-        internal override bool gone { get { return destroyed; } }
         public GameObject gameObject { get { return this; } }
         public Transform transform { get { return (Transform)components[0]; } }
         public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
