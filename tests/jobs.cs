@@ -26,6 +26,9 @@ public class jobs : scene
         var speed = car.rigidbody.velocity.x;
         Host.Frames(5);
         Assert.True(car.rigidbody.velocity.x < speed);
+        Host.SetMouse(true, 350, 50);
+        Host.Frames(2);
+        Assert.True(car.rigidbody.angularVelocity.z > 0);
     }
 
     [Fact]

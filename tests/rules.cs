@@ -384,6 +384,11 @@ public class rules : scene
         landing.gameObject.SendMessage("OnCollisionEnter", new Collision(new GameObject("Track1")));
         Assert.True(landing.audio.isPlaying);
 
+        var happy = add<stuntsound>("rider", typeof(AudioSource));
+        happy.sound = new AudioClip();
+        happy.gameObject.SendMessage("happysound");
+        Assert.True(happy.audio.isPlaying);
+
         var engine = add<engine>("accelerator", typeof(AudioSource));
         engine.engineloop = new AudioClip();
         ground.grounded = true;
