@@ -125,9 +125,7 @@ public class jobs : scene
     public void endless_mode_wraps_carbody_to_a_new_track_and_background_and_drops_coins()
     {
         gameovercoins.buycoin = false;
-        var tracks = add<tracksselector>("tracks");
-        for (var i = 1; i <= 8; i++)
-            typeof(tracksselector).GetField("obstacle" + i).SetValue(tracks, new GameObject("obstacle" + i));
+        tracks();
         var backgrounds = Enumerable.Range(0, 4).Select(i => new GameObject("bg" + i) { tag = "bg" }).ToArray();
         new GameObject("bgloop", typeof(bgloop));
         var start = new GameObject("start");
@@ -159,9 +157,7 @@ public class jobs : scene
         PlayerPrefs.SetFloat("Coinscollected", 95);
         Host.onLoad = () =>
         {
-            var tracks = add<tracksselector>("tracks");
-            for (var i = 1; i <= 8; i++)
-                typeof(tracksselector).GetField("obstacle" + i).SetValue(tracks, new GameObject("obstacle" + i));
+            tracks();
             new GameObject("coinlabel", typeof(TextMesh), typeof(coincouter));
             new GameObject("replay", typeof(replaycoins));
         };

@@ -17,6 +17,14 @@ public abstract class scene
         return GameObject.Find("Carbody");
     }
 
+    // The endless level's track selector with its eight obstacle tracks.
+    protected static void tracks()
+    {
+        var selector = add<tracksselector>("tracks");
+        for (var i = 1; i <= 8; i++)
+            typeof(tracksselector).GetField("obstacle" + i).SetValue(selector, new GameObject("obstacle" + i));
+    }
+
     protected static T add<T>(string name, params System.Type[] parts) where T : Component
     {
         return new GameObject(name, parts).AddComponent<T>();
