@@ -54,6 +54,15 @@ public class dooron : MonoBehaviour
 
 	}
 
+	public void OnCollisionEnter(Collision myCol)
+	{
+		if ((myCol.gameObject.name == "Backwheel"))
+		{
+			roll = true;
+		}
+
+	}
+
 	public void Main()
 	{
 	}

@@ -112,10 +112,11 @@ public class forward : MonoBehaviour
             else
                 stuntcontol.stunton = false;
 
-            // Above speed 100, drag 0.5 damps the car. At or below it, drag is 0.
+            // Above speed 100, drag 0.5 damps the car. At or below it, only that 0.5 comes off;
+            // a bumpy stretch's or a crash's drag stays.
             if (!(rigidbody.velocity.magnitude <= 100))
                 rigidbody.drag = 0.5f;
-            else
+            else if (rigidbody.drag == 0.5f)
                 rigidbody.drag = 0;
 
             // Reset every frame. Only this frame's grounded forward input sets moveonR again.

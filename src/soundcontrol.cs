@@ -9,7 +9,13 @@ public class soundcontrol : MonoBehaviour
 
 	public virtual void Start()
 	{
-		soundon = true;
+		// The volume is 1 until a tap saves one, and soundon follows the saved volume.
+		if (!PlayerPrefs.HasKey("volumeintt"))
+		{
+			PlayerPrefs.SetFloat("volumeintt", 1f);
+			PlayerPrefs.Save();
+		}
+		soundon = PlayerPrefs.GetFloat("volumeintt") != 0;
 		vol = 1f;
 	}
 	

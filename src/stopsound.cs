@@ -29,12 +29,14 @@ public class stopsound : MonoBehaviour
 		soundck = (int)(PlayerPrefs.GetFloat("soundck") + 1);
 		PlayerPrefs.SetFloat("soundck", soundck);
 		PlayerPrefs.Save();
-		// On the first launch the volume is 1 and sound stays true, so the first tap mutes.
+		// On the first launch the volume is 1, so the first tap mutes.
 		if (!(PlayerPrefs.GetFloat("soundck") > 1))
 		{
 			PlayerPrefs.SetFloat("vol", 1f);
 			PlayerPrefs.Save();
 		}
+		// sound follows the saved "vol", so the first tap always flips what is saved.
+		sound = PlayerPrefs.GetFloat("vol") != 0;
 	}
 
 	public virtual void Update()

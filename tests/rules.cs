@@ -63,6 +63,17 @@ public class rules : scene
         Assert.True(car.rigidbody.velocity.y < 0);
         Assert.Equal(5, car.rigidbody.angularDrag);
         Assert.True(falling.rigidbody.velocity.y < 0);
+
+        car = level1();
+        bumps = new GameObject("bumps", typeof(drag));
+        Host.Frame();
+        bumps.SendMessage("OnTriggerEnter", car.collider);
+        Host.Frame();
+        Assert.Equal(3, car.rigidbody.drag);
+        car.AddComponent<reloadafterfall>().blast = new GameObject("blast");
+        car.SendMessage("OnCollisionEnter", new Collision(new GameObject("Ground")));
+        Host.Frame();
+        Assert.Equal(2, car.rigidbody.drag);
     }
 
     [Fact]
@@ -168,11 +179,13 @@ public class rules : scene
         Assert.Equal("level1", Application.loadedLevelName);
 
         PlayerPrefs.SetFloat("L2", 40);
-        var labels = new[] { typeof(levelnum), typeof(score), typeof(scorecurrent) }.Select(t => new GameObject("label", typeof(TextMesh), typeof(GUIText), t)).ToArray();
+        PlayerPrefs.SetFloat("L30", 5);
+        var labels = new[] { typeof(levelnum), typeof(score), typeof(scorecurrent), typeof(scoreprefeb) }.Select(t => new GameObject("label", typeof(TextMesh), typeof(GUIText), t)).ToArray();
         Host.Frame();
         Assert.Equal("Level:2", labels[0].GetComponent<TextMesh>().text);
         Assert.Equal("Level: 2", labels[1].guiText.text);
         Assert.Equal("LevelScore:40", labels[2].guiText.text);
+        Assert.Equal("TotalScore:45", labels[3].guiText.text);
     }
 
     [Fact]
@@ -348,13 +361,24 @@ public class rules : scene
     {
         var toggle = new GameObject("sound", typeof(GUITexture), typeof(soundcontrol));
         Host.Frame();
+        Assert.Equal(1, AudioListener.volume);
         toggle.SendMessage("OnMouseDown");
         Host.Frame();
         Assert.Equal(0, AudioListener.volume);
         Assert.Equal(0.2f, toggle.guiTexture.color.a);
-        toggle.SendMessage("OnMouseDown");
+        var next = new GameObject("next scene's sound", typeof(GUITexture), typeof(soundcontrol));
+        Host.Frame();
+        next.SendMessage("OnMouseDown");
         Host.Frame();
         Assert.Equal(1, AudioListener.volume);
+
+        PlayerPrefs.SetFloat("soundck", 1);
+        PlayerPrefs.SetFloat("vol", 0);
+        var mute = add<stopsound>("muted on an earlier launch", typeof(Renderer));
+        mute.bgtexture1 = new GameObject("muted", typeof(Renderer));
+        Host.Frame();
+        mute.gameObject.SendMessage("OnMouseDown");
+        Assert.Equal(1, PlayerPrefs.GetFloat("vol"));
 
         var music = add<soundloop>("music", typeof(AudioSource));
         music.sou2 = new AudioClip();
@@ -478,14 +502,16 @@ public class rules : scene
     public void the_door_opens_for_a_while_and_the_effects_follow_time_and_screen()
     {
         new GameObject("Object01");
-        new GameObject("door", typeof(dooron));
+        var door = new GameObject("door", typeof(dooron));
         var fading = new GameObject("colors", typeof(Renderer), typeof(colorchange));
         var text = new GameObject("text", typeof(GUIText), typeof(coclor));
         var hidden = new GameObject("hidden", typeof(GUITexture), typeof(alpha));
         var sizes = new[] { typeof(screensize), typeof(scalestage) }.Select(t => new GameObject("bg", t)).ToArray();
         Host.SetScreen(1024, 600);
         Host.Frame();
-        dooron.roll = true;
+        door.SendMessage("OnCollisionEnter", new Collision(new GameObject("Frontwheel")));
+        Assert.False(dooron.roll);
+        door.SendMessage("OnCollisionEnter", new Collision(new GameObject("Backwheel")));
         Host.Frames(20);
         Assert.False(GameObject.Find("Object01"));
         Assert.True(fading.renderer.material.color.r > 0);
