@@ -49,6 +49,7 @@ public class hidecoins : MonoBehaviour
     public void OnMouseUp()
     {
         animator.SetBool("panelon",false);
+        renderer.material.color = new Color(1,1,1,1);
     }
 }
 [Serializable]

@@ -30,6 +30,7 @@ public class stuntcontol : MonoBehaviour
 			this.stunts.SetBool("stunt3", false);
 			this.stunts.SetBool("stunt4", false);
 			this.stunts.SetBool("die", false);
+			tim = 0;
 		}
 		
 		if (stuntnum == 1) 
@@ -44,10 +45,11 @@ public class stuntcontol : MonoBehaviour
 			this.stunts.SetBool("die", true);
 		if (stunton == on && !ground.grounded)
 		{
-			// The integer Range excludes its max, so this picks 1 to 4 and never 5.
-			stuntnum = UnityEngine.Random.Range(1, 5);
+			// The integer Range excludes its max, so this picks 1 to 4 and never 5, once until landing.
+			if (stuntnum == 0)
+				stuntnum = UnityEngine.Random.Range(1, 5);
 			tim += 1 * Time.deltaTime;
-			// tim accumulates only while airborne and is reset only in Start.
+			// tim accumulates only while airborne and is reset while no stunt is on.
 			if (!(tim <= 1f)) 
 				stunton = false;
 		}

@@ -277,15 +277,24 @@ public class jobs : scene
         Host.Frame();
         Assert.True(show.stuntbut.activeSelf);
         Host.SetKey(KeyCode.Z, true);
-        Host.Frames(3);
+        Host.Frame();
         Host.SetKey(KeyCode.Z, false);
+        Host.Frames(30);
         string[] names = { "stunt1", "stunt2", "stunt3", "stunt4" };
         Assert.Single(names, rider.stunts.GetBool);
-        new GameObject("Backwheel", typeof(AudioSource), typeof(ground)).SendMessage("OnCollisionEnter", new Collision(null));
+        Host.Frames(30);
+        var wheel = new GameObject("Backwheel", typeof(AudioSource), typeof(ground));
+        wheel.SendMessage("OnCollisionEnter", new Collision(null));
         rider.gameObject.SendMessage("stoanimation");
         Host.Frames(2);
         Assert.DoesNotContain(names, rider.stunts.GetBool);
         Assert.False(show.stuntbut.activeSelf);
+        wheel.SendMessage("OnCollisionExit", new Collision(null));
+        Host.SetKey(KeyCode.Z, true);
+        Host.Frame();
+        Host.SetKey(KeyCode.Z, false);
+        Host.Frames(3);
+        Assert.True(stuntcontol.stunton);
     }
 
     [Fact]
