@@ -215,9 +215,7 @@ public class jobs : scene
         new GameObject("Main Camera", typeof(pause));
         Host.Frame();
         Assert.False(menu.activeSelf);
-        Host.SetKey(KeyCode.Escape, true);
-        Host.Frame();
-        Host.SetKey(KeyCode.Escape, false);
+        press(KeyCode.Escape);
         Host.Frame();
         Assert.Equal(0, Time.timeScale);
         Assert.True(menu.activeSelf);
@@ -276,9 +274,7 @@ public class jobs : scene
         show.stuntbut = new GameObject("stuntbutton");
         Host.Frame();
         Assert.True(show.stuntbut.activeSelf);
-        Host.SetKey(KeyCode.Z, true);
-        Host.Frame();
-        Host.SetKey(KeyCode.Z, false);
+        press(KeyCode.Z);
         Host.Frames(30);
         string[] names = { "stunt1", "stunt2", "stunt3", "stunt4" };
         Assert.Single(names, rider.stunts.GetBool);
@@ -290,9 +286,7 @@ public class jobs : scene
         Assert.DoesNotContain(names, rider.stunts.GetBool);
         Assert.False(show.stuntbut.activeSelf);
         wheel.SendMessage("OnCollisionExit", new Collision(null));
-        Host.SetKey(KeyCode.Z, true);
-        Host.Frame();
-        Host.SetKey(KeyCode.Z, false);
+        press(KeyCode.Z);
         Host.Frames(3);
         Assert.True(stuntcontol.stunton);
     }

@@ -287,9 +287,7 @@ public class rules : scene
 
         new GameObject("back", typeof(backonescape)).GetComponent<backonescape>().levell = "menu";
         new GameObject("quit", typeof(quit));
-        Host.SetKey(KeyCode.Escape, true);
-        Host.Frame();
-        Host.SetKey(KeyCode.Escape, false);
+        press(KeyCode.Escape);
         Assert.Equal("menu", Application.loadedLevelName);
         Assert.True(Host.quitCalled);
 
@@ -322,9 +320,7 @@ public class rules : scene
         new GameObject("Main Camera", typeof(pause));
         Host.Frame();
         finishline.fin = true;
-        Host.SetKey(KeyCode.Escape, true);
-        Host.Frame();
-        Host.SetKey(KeyCode.Escape, false);
+        press(KeyCode.Escape);
         Host.Frame();
         Assert.Equal(1, Time.timeScale);
         Assert.False(menu.activeSelf);

@@ -25,6 +25,14 @@ public abstract class scene
             typeof(tracksselector).GetField("obstacle" + i).SetValue(selector, new GameObject("obstacle" + i));
     }
 
+    // Holds a key down for one frame.
+    protected static void press(KeyCode key)
+    {
+        Host.SetKey(key, true);
+        Host.Frame();
+        Host.SetKey(key, false);
+    }
+
     protected static T add<T>(string name, params System.Type[] parts) where T : Component
     {
         return new GameObject(name, parts).AddComponent<T>();
