@@ -398,8 +398,7 @@ public class redirectlevel : MonoBehaviour
     
     public void Update()
     {
-        bool running = true;
-        if (timerr == running)
+        if (timerr)
         {
             timer += 1*Time.deltaTime;
             // The target scene, lev, loads once more than 3 s of scaled time have passed.

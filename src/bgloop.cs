@@ -23,8 +23,7 @@ public static float g = 1;
 	
 	public virtual void Update ()
     {
-	bool b = true; 
-	if (bgloopon == b  && test != null)
+	if (bgloopon && test != null)
     {
 	
 		for(int a = 0 ; a < test.Length ; a++)

@@ -34,7 +34,6 @@ public class cam : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		bool _true = true;
 		var _joypad = ((Joystick)this.joypad.GetComponent(typeof(Joystick)));
 		if ((this.camchange == 1))
 		{
@@ -71,13 +70,13 @@ public class cam : MonoBehaviour
 
 		if (_joypad.IsFingerDown())
 		{
-			if ((onpress == _true))
+			if (onpress)
 			{
 				this.camchange = 1;
 				PlayerPrefs.SetFloat("caampos", this.camchange);
 				PlayerPrefs.Save();
 			}
-			else if ((onpress != _true))
+			else if (!onpress)
 			{
 				this.camchange = 2;
 				PlayerPrefs.SetFloat("caampos", this.camchange);

@@ -29,8 +29,7 @@ public class camerpos : MonoBehaviour
 
 	public void Update()
 	{
-		bool _true = true;
-		if ((camangle == _true))
+		if (camangle)
 		{
 			// Offsets move by smooth units per second until x drops just below -20 and z just
 			// below -25.
@@ -62,7 +61,7 @@ public class camerpos : MonoBehaviour
 			PlayerPrefs.SetFloat("posy", this.posy);
 			PlayerPrefs.SetFloat("posz", this.posz);
 		}
-		else if ((camangle != _true))
+		else if (!camangle)
 		{
 			// This view eases x back up until it passes -1; z only moves while it is below -40.
 			if ((this.posx <= -1))
@@ -120,7 +119,7 @@ public class camerpos : MonoBehaviour
 
 		// timB passes 1 after about 0.1 s grounded; each timer resets when the grounded state
 		// flips.
-		if ((ground.grounded == _true))
+		if (ground.grounded)
 		{
 			this.timA = 0;
 			this.timB += 1 * Time.smoothDeltaTime * this.smooth;

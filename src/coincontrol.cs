@@ -11,9 +11,8 @@ public class coincontrol : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool rem = true;
 		// Once triggered, the coin rises 50 units per second until it is destroyed.
-		if(moveup == rem){
+		if(moveup){
 			
 		transform.Translate(0,	50*Time.deltaTime,0);
 		}

@@ -19,12 +19,11 @@ public class colorchange : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool rem = true;
 		// r, g and b start at 0, so the first frame is black.
 		this.renderer.material.color = new Color(r,g,b,1);
 		// Only one channel moves per frame, chosen by colornum.
 		if(colornum==1){
-			if(a1==rem){
+			if(a1){
 				// Each channel climbs at 1 per second to 0.9, then falls to 0.1; at each turn a
 				// new channel 1..3 is picked, since the upper bound of an int Random.Range is
 				// excluded.
@@ -45,7 +44,7 @@ public class colorchange : MonoBehaviour {
 			}
 		}
 		if(colornum==2){
-			if(b1==rem){
+			if(b1){
 				if(!(g>=0.9f))
 				g+= 1*Time.deltaTime;
 				if(g>=0.9f){
@@ -63,7 +62,7 @@ public class colorchange : MonoBehaviour {
 			}
 		}
 		if(colornum==3){
-			if(c1==rem){
+			if(c1){
 				if(!(b>=0.9f))
 				b+= 1*Time.deltaTime;
 				if(b>=0.9f){

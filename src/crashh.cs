@@ -20,9 +20,8 @@ public class crashh : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool rem = true;
 		// Runs on every frame while crash is set, so the blast force repeats each frame.
-		if(crash==rem){
+		if(crash){
 			playerhit1 = GameObject.Find("Connectbody");
 			playerhit2 = GameObject.Find("Connectlegs");
 			blastpoint = GameObject.Find("Carbody");

@@ -36,7 +36,6 @@ public static bool moveon  = true;//this bool is used to reset track position to
 	
 	public virtual void Update()
     {
-	bool ak = true;
 	float posy_local = posy;
 	Vector3 localposy = transform.position;
 	localposy.y = posy_local;
@@ -49,7 +48,7 @@ public static bool moveon  = true;//this bool is used to reset track position to
 	
 	// While moveon is true the spawner slides right at 300 units per second. It drops a coinbox
 	// roughly every second.
-	if (moveon  == ak)
+	if (moveon)
 {
 transform.Translate(300 * Time.deltaTime , 0 , 0);
 

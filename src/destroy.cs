@@ -8,8 +8,7 @@ public class destroy : MonoBehaviour
 
 	public void Update()
 	{
-		bool _true = true;
-		if ((this.roll == _true))
+		if (this.roll)
 		{
 			this.tim += 1 * Time.deltaTime;
 			// Hidden and passable from 0.5 to 10 seconds after a Backwheel hit, then restored and

@@ -20,8 +20,7 @@ public class dooron : MonoBehaviour
 
 	public void Update()
 	{
-		bool _true = true;
-		if ((roll == _true))
+		if (roll)
 		{
 			this.tim += 1 * Time.deltaTime;
 			// Object01 is hidden only between 0.2 and 4 seconds; after 5 seconds the timer resets

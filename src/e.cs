@@ -26,15 +26,14 @@ public class e : MonoBehaviour
 
     public virtual void Update()
     {
-        bool c = true;
 
         // Drag is forced to 0.1 every frame, so any other value set on this body is overwritten on
         // the next frame.
         rigidbody.drag = 0.1f;//to control the gravity..
 
-        if (forward.gameOn == c)//if the player is in game always of cource..
+        if (forward.gameOn)//if the player is in game always of cource..
         {
-            if (formove == c && ground.grounded == c)//when right arrow is clicked
+            if (formove && ground.grounded)//when right arrow is clicked
             {
                 // On ground fri1 ramps by 1 per frame up to 14, scaling thrust over about 14
                 // frames. moveonR is set once it caps.
@@ -53,7 +52,7 @@ public class e : MonoBehaviour
                 backwheel.rigidbody.AddTorque(new Vector3(speed, 0, 0) * Time.deltaTime);
             }
 
-            if (backmove == c && ground.grounded == c)//when left arrow is clicked
+            if (backmove && ground.grounded)//when left arrow is clicked
             {
                 fri2 += 1;
                 if (!(fri2 < 14))

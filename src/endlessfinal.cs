@@ -20,9 +20,8 @@ public GameObject sametrack;
 	
 	public virtual void Update ()
     {
-	bool b = true;
 	// Adds this run's coins to the saved total once. coinupdate stops it repeating every frame.
-	if (coinupdate == b)
+	if (coinupdate)
 {
 float coinscoll = coincouter.coincount + PlayerPrefs.GetFloat("Coinscollected");
 PlayerPrefs.SetFloat("Coinscollected",coinscoll);

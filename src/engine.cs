@@ -14,8 +14,7 @@ public bool vollimit;
 	/// </summary>
 	public virtual void Update ()
     {
-	bool b = true;
-	if (vollimit == b)
+	if (vollimit)
 {
 audio.volume = vol; //sets the volume of audio file...
 vol = 1;

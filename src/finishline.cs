@@ -38,8 +38,7 @@ public class finishline : MonoBehaviour
     public virtual void Update()
     {
 
-        bool b = true;
-        if (gameover == b)//if the player have finished the level..
+        if (gameover)//if the player have finished the level..
         {
             fin = true;//finish menu become true..
 

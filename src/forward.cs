@@ -66,7 +66,6 @@ public class forward : MonoBehaviour
 
     public virtual void Update()
     {
-        bool bb = true;
 
         // The pads are found by name in Start. Each must carry a Joystick, which is fetched again
         // every frame.
@@ -81,12 +80,12 @@ public class forward : MonoBehaviour
 
 
 
-        if (gameOn == bb)
+        if (gameOn)
         {
             // Uses last frame's volcont. Input raises vol1 by 0.02 per frame to 0.5, so 0 to 0.5
             // takes 25 frames. Without input it falls back to about 0.1, not to silence.
             this.audio.volume = vol1;//to the control volume if the controlbutton is pressed increasing the rate if not reducing it..
-            if (volcont == bb && !(vol1 >= 0.5f))
+            if (volcont && !(vol1 >= 0.5f))
                 vol1 += 0.02f;
             if (!volcont && !(vol1 <= 0.1f))
                 vol1 -= 0.02f;
@@ -125,9 +124,9 @@ public class forward : MonoBehaviour
             backmove = false;
 
             // moveoon is false after Start, and drive input is ignored until it becomes true.
-            if (moveoon == bb)
+            if (moveoon)
             {
-                if (roar == bb)
+                if (roar)
                     roar = false;
 
                 if (butefor.IsFingerDown() || Input.GetKey(KeyCode.RightArrow))	//right arrow or right touch arrow
@@ -159,7 +158,7 @@ public class forward : MonoBehaviour
                     if (!(rigidbody.velocity.magnitude >= 10))
                         rigidbody.AddRelativeForce(new Vector3(0, 0, speed * 50) * Time.deltaTime);
 
-                    if (ground.grounded == bb)
+                    if (ground.grounded)
                     {
                         moveonR = true;	//to make the car stop when there s no velocity
 
@@ -195,7 +194,7 @@ public class forward : MonoBehaviour
                     if (!(rigidbody.velocity.magnitude >= 10))
                         rigidbody.AddRelativeForce(new Vector3(0, 0, -speed * 50) * Time.deltaTime);
 
-                    if (ground.grounded == bb)
+                    if (ground.grounded)
                         if (!(rigidbody.velocity.magnitude >= 100))
                             rigidbody.AddRelativeForce(new Vector3(0, 0, -speed * 20) * Time.deltaTime);
 

@@ -34,17 +34,16 @@ public class gameovercoins : MonoBehaviour
 
     void Update()
     {
-        var yes = true;
         ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + timer;
 
-        if (crashh.crash == yes)
+        if (crashh.crash)
         {
 
             // The crash position is kept in statics, updated every frame while crashed.
             reposx = transform.position.x;
             reposy = transform.position.y;
             reposz = transform.position.z;
-            if (countdown == yes)
+            if (countdown)
             {
                 // tim uses scaled deltaTime, so time is forced to run normally.
                 Time.timeScale = 1;

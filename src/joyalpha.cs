@@ -13,9 +13,8 @@ public class joyalpha : MonoBehaviour
 
     void Update()
     {
-        var ongame = true;
         // The joystick shows only while forward.gameOn is true; alpha 0 hides it.
-        if (forward.gameOn == ongame)
+        if (forward.gameOn)
             guiTexture.color = new Color(0.4f, 0.4f, 0.4f, 1);
         else
             guiTexture.color = new Color(0.4f, 0.4f, 0.4f, 0);

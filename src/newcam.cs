@@ -43,18 +43,17 @@ if ( loadonce == 1)
 	
 	public virtual void Update ()
     {
-	bool b = true;
 	
 	Joystick buteeng = (Joystick) joy.GetComponent(typeof (Joystick));
 	
 	// A crash pins roll at 270 regardless of input.
-	if ( crashh.crash == b) //set to right.
+	if ( crashh.crash) //set to right.
 	{
 	roll = 270;
 	}
 	else{
 	// Each frame roll steps one degree toward 310, or toward 350 when rollup is false.
-	if ( rollup == b)//move to left and right 80degrees
+	if ( rollup)//move to left and right 80degrees
 	{
 	if ( !(roll <= 310) )
 	roll -=1;
@@ -78,7 +77,7 @@ if ( loadonce == 1)
 	// While held, the target flips once roll passes 320 or 340, so the camera swings between them.
 	if (buteeng.IsFingerDown()  || Input.GetKey(KeyCode.A)  )
 	{
-		if (rollup == b)
+		if (rollup)
 		{
 		if (!( roll > 320))
 		rollup = false;

@@ -8,10 +8,9 @@ public class screenrotate : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool on = true;
 		// Spins 10 degrees per second about Y while the button is held. This starts on the frame
 		// after the press.
-		if (roll == on) 
+		if (roll) 
 			transform.Rotate(new Vector3(0, 10, 0) * Time.deltaTime);
 		if (Input.GetMouseButtonDown(0)) 
 			roll = true;

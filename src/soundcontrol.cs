@@ -34,8 +34,7 @@ public class soundcontrol : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
-		bool on = true;
-		if (soundon == on)
+		if (soundon)
 		{
 			vol = 0;
 			PlayerPrefs.SetFloat("volumeintt", vol);

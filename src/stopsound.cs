@@ -55,12 +55,11 @@ public class stopsound : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool on = true;
 		float shownAlpha;
 		Color shownColor;
 		float hiddenAlpha;
 		Color hiddenColor;
-		if (sound == on)
+		if (sound)
 		{
 			sound = false;
 			vol = 0;

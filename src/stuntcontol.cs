@@ -21,7 +21,6 @@ public class stuntcontol : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool on = true;
 		if (!stunton)
 		{
 			// Clearing runs before setting, so a stuntnum chosen this frame still takes effect.
@@ -43,7 +42,7 @@ public class stuntcontol : MonoBehaviour
 			this.stunts.SetBool("stunt4", true);
 		if (stuntnum == 5) 
 			this.stunts.SetBool("die", true);
-		if (stunton == on && !ground.grounded)
+		if (stunton && !ground.grounded)
 		{
 			// The integer Range excludes its max, so this picks 1 to 4 and never 5, once until landing.
 			if (stuntnum == 0)
@@ -54,7 +53,7 @@ public class stuntcontol : MonoBehaviour
 				stunton = false;
 		}
 		
-		if (ground.grounded == on) 
+		if (ground.grounded) 
 			stuntnum = 0;
 		if (Input.GetKey(KeyCode.Z) && !stunton) 
 			stunton = true;

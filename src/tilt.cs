@@ -9,8 +9,7 @@ public class tilt : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool on = true;
-		if (h == on)
+		if (h)
 		{
 			Vector3 dir = Vector3.zero;
 			dir.y = -Input.acceleration.y;

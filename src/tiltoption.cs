@@ -8,14 +8,13 @@ public class tiltoption : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool on = true;
 		float dimAlpha;
 		Color dimColor;
 		float fullAlpha;
 		Color fullColor;
 		// The button dims to alpha 0.1 while tilt steering is on and shows full opacity when it is
 		// off.
-		if (tilt.h == on)
+		if (tilt.h)
 		{
 			dimAlpha = 0.1f;
 			dimColor = guiTexture.color;
@@ -40,8 +39,7 @@ public class tiltoption : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		bool on = true;
-		if (tilt.h == on)
+		if (tilt.h)
 		{
 			audio.clip = plysound;
 			audio.Play();

@@ -16,13 +16,12 @@ public GameObject obstacle7;
 public GameObject obstacle8;
 	public virtual void Start()//gets track num from achievc queen collect script or random
 	{
-	bool b = true;
 	// With int arguments Random.Range gives 1 to 8, one per obstacle slot. When buycoin is set,
 	// the saved "track" value is reused instead.
 	if (!gameovercoins.buycoin)
 	tracknum = Random.Range(1,9);
 	else
-	if ( gameovercoins.buycoin == b)
+	if ( gameovercoins.buycoin)
 	tracknum = PlayerPrefs.GetFloat("track");
 	}
 	
