@@ -171,7 +171,7 @@ public class onstart : MonoBehaviour
     
     public void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + timer;
+        GetComponent<TextMesh>().text = string.Empty + timer;
         // A tick fires every 0.5 s of scaled time, and timer starts at 3, so three beeps play and
         // play begins about 1.5 s after Start.
         countdown += 1 * Time.deltaTime;

@@ -33,7 +33,7 @@ public static float g = 1;
 		// next frame.
 		if ( bgloop.g == a )	//activate bg image with serial no
 		{
-			test[(int)bgloop.g].SetActive(true);
+			test[a].SetActive(true);
 			bgloopon = false;
 		}
 		else {

@@ -34,7 +34,7 @@ public class cam : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		var _joypad = ((Joystick)this.joypad.GetComponent(typeof(Joystick)));
+		var _joypad = this.joypad.GetComponent<Joystick>();
 		if ((this.camchange == 1))
 		{
 			this.timer1 += 1;

@@ -19,7 +19,7 @@ public class camerpos : MonoBehaviour
 	{
 		var _torealtarget = GameObject.Find("playerTarget");
 		this.mytarget = _torealtarget;
-		var _tomytcamtarget = ((Transform)this.mytarget.GetComponent(typeof(Transform)));
+		var _tomytcamtarget = this.mytarget.transform;
 		this.camtarget = _tomytcamtarget;
 		// Missing keys read as 0, so on a first run these replace the field defaults with 0.
 		this.posx = PlayerPrefs.GetFloat("posx");

@@ -69,13 +69,13 @@ public class forward : MonoBehaviour
 
         // The pads are found by name in Start. Each must carry a Joystick, which is fetched again
         // every frame.
-        Joystick butefor = (Joystick)fTouchPad.GetComponent(typeof(Joystick));
+        Joystick butefor = fTouchPad.GetComponent<Joystick>();
 
-        Joystick butebac = (Joystick)bTouchPad.GetComponent(typeof(Joystick));
+        Joystick butebac = bTouchPad.GetComponent<Joystick>();
 
-        Joystick butero1 = (Joystick)r1TouchPad.GetComponent(typeof(Joystick));
+        Joystick butero1 = r1TouchPad.GetComponent<Joystick>();
 
-        Joystick butero2 = (Joystick)r2TouchPad.GetComponent(typeof(Joystick));
+        Joystick butero2 = r2TouchPad.GetComponent<Joystick>();
 
 
 

@@ -34,7 +34,7 @@ public class gameovercoins : MonoBehaviour
 
     void Update()
     {
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = string.Empty + timer;
+        GetComponent<TextMesh>().text = string.Empty + timer;
 
         if (crashh.crash)
         {

@@ -7,7 +7,7 @@ public class levelnum : MonoBehaviour
     void Update()
     {
 
-        ((TextMesh)GetComponent(typeof(TextMesh))).text = "Level:" + Application.loadedLevel;
+        GetComponent<TextMesh>().text = "Level:" + Application.loadedLevel;
     }
 
 }

@@ -44,7 +44,7 @@ if ( loadonce == 1)
 	public virtual void Update ()
     {
 	
-	Joystick buteeng = (Joystick) joy.GetComponent(typeof (Joystick));
+	Joystick buteeng = joy.GetComponent<Joystick>();
 	
 	// A crash pins roll at 270 regardless of input.
 	if ( crashh.crash) //set to right.

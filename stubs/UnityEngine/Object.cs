@@ -128,8 +128,6 @@ namespace UnityEngine
         public GUITexture guiTexture { get { return gameObject.guiTexture; } }
         public GUIText guiText { get { return gameObject.guiText; } }
 
-        public Component GetComponent(System.Type type) { return gameObject.GetComponent(type); }
-
         public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 
         internal virtual Component copy(GameObject owner)
