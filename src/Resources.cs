@@ -138,8 +138,7 @@ public class nextlevel : MonoBehaviour
         audio.clip = button;
         audio.Play();
         // Build index plus one; from scene 4, this loads scene 5.
-        var nextLevelIndex = Application.loadedLevel + 1;
-        Application.LoadLevel(nextLevelIndex);
+        Application.LoadLevel(Application.loadedLevel + 1);
     }
 }
 [Serializable]
@@ -341,26 +340,22 @@ public class playerpos : MonoBehaviour
         // other value keeps the position set in the scene.
         if (PlayerPrefs.GetFloat("Checkpoint") == 0)
         {
-            var defaultX = defaustposx;
             var positionX = transform.position;
-            positionX.x = defaultX;
+            positionX.x = defaustposx;
             transform.position = positionX;
             
-            var defaultY = defaustposy;
             var positionY = transform.position;
-            positionY.y = defaultY;
+            positionY.y = defaustposy;
             transform.position = positionY;
         }
         else if (PlayerPrefs.GetFloat("Checkpoint") == 1)
         {
-            var checkpointX = cpointx;
             var positionX = transform.position;
-            positionX.x = checkpointX;
+            positionX.x = cpointx;
             transform.position = positionX;
             
-            var checkpointY = cpointy;
             var positionY = transform.position;
-            positionY.y = checkpointY;
+            positionY.y = cpointy;
             transform.position = positionY;
         }
     }
@@ -567,9 +562,8 @@ public class reviewblock : MonoBehaviour
         
         if (review == 2)
         {
-            var hiddenX = 1000;
             var position = transform.position;
-            position.x = hiddenX;
+            position.x = 1000;
             transform.position = position;
             gameObject.SetActive(false);
         }
@@ -585,11 +579,9 @@ public class scalestage : MonoBehaviour
     
     public void Update()
     {
-        var xSize = Screen.width;
-        var ySize = Screen.height;
         // Runs every frame so the scale follows resolution or orientation changes. Width and
         // height are in pixels.
-        transform.localScale = new Vector3(xSize, ySize, 0);
+        transform.localScale = new Vector3(Screen.width, Screen.height, 0);
     }
 }
 [Serializable]

@@ -6,9 +6,8 @@ public class alpha : MonoBehaviour
 	public void Update()
 	{
 		// Alpha is forced to zero every frame, so this texture stays invisible.
-		float x = 0;
 		Color col = this.guiTexture.color;
-		col.a = x;
+		col.a = 0;
 		this.guiTexture.color = col;
 	}
 

@@ -19,8 +19,7 @@ public class cam : MonoBehaviour
 	{
 		this.timer1 = 0;
 		this.timer2 = 0;
-		var _joypad = GameObject.Find("80camra");
-		this.joypad = _joypad;
+		this.joypad = GameObject.Find("80camra");
 		// GetFloat returns 0 for a missing key, so an unsaved choice falls back to view 1.
 		if ((PlayerPrefs.GetFloat("caampos") == 0))
 		{
@@ -45,9 +44,8 @@ public class cam : MonoBehaviour
 				onpress = false;
 				this.timer2 = 0;
 			}
-			float x1 = 0.1f;
 			Color guiTexture1 = this.guiTexture.color;
-			guiTexture1.a = x1;
+			guiTexture1.a = 0.1f;
 			this.guiTexture.color = guiTexture1;
 			// camerpos reads this flag every frame to pick which viewpoint to ease toward.
 			camerpos.camangle = true;
@@ -61,9 +59,8 @@ public class cam : MonoBehaviour
 				onpress = true;
 				this.timer1 = 0;
 			}
-			float x = 1f;
 			Color guiTexture = this.guiTexture.color;
-			guiTexture.a = x;
+			guiTexture.a = 1f;
 			this.guiTexture.color = guiTexture;
 			camerpos.camangle = false;
 		}

@@ -17,10 +17,8 @@ public class camerpos : MonoBehaviour
 
 	public void Start()
 	{
-		var _torealtarget = GameObject.Find("playerTarget");
-		this.mytarget = _torealtarget;
-		var _tomytcamtarget = this.mytarget.transform;
-		this.camtarget = _tomytcamtarget;
+		this.mytarget = GameObject.Find("playerTarget");
+		this.camtarget = this.mytarget.transform;
 		// Missing keys read as 0, so on a first run these replace the field defaults with 0.
 		this.posx = PlayerPrefs.GetFloat("posx");
 		this.posy = PlayerPrefs.GetFloat("posy");
@@ -44,17 +42,14 @@ public class camerpos : MonoBehaviour
 				this.posz -= 1 * Time.smoothDeltaTime * this.smooth;
 			}
 
-			float x4 = this.mytarget.transform.position.x + this.posx;
 			Vector3 vector = this.transform.position;
-			vector.x = x4;
+			vector.x = this.mytarget.transform.position.x + this.posx;
 			this.transform.position = vector;
-			float y4 = this.mytarget.transform.position.y + this.posy;
 			Vector3 vector1 = this.transform.position;
-			vector1.y = y4;
+			vector1.y = this.mytarget.transform.position.y + this.posy;
 			this.transform.position = vector1;
-			float z4 = this.mytarget.transform.position.z + this.posz;
 			Vector3 vector2 = this.transform.position;
-			vector2.z = z4;
+			vector2.z = this.mytarget.transform.position.z + this.posz;
 			this.transform.position = vector2;
 			// Saved every frame so the next Start resumes from the current offsets.
 			PlayerPrefs.SetFloat("posx", this.posx);
@@ -75,17 +70,14 @@ public class camerpos : MonoBehaviour
 				this.posz += 1 * Time.smoothDeltaTime * this.smooth;
 			}
 
-			float x3 = this.mytarget.transform.position.x + this.posx;
 			Vector3 vector3 = this.transform.position;
-			vector3.x = x3;
+			vector3.x = this.mytarget.transform.position.x + this.posx;
 			this.transform.position = vector3;
-			float y3 = this.mytarget.transform.position.y + this.posy;
 			Vector3 vector4 = this.transform.position;
-			vector4.y = y3;
+			vector4.y = this.mytarget.transform.position.y + this.posy;
 			this.transform.position = vector4;
-			float z3 = this.mytarget.transform.position.z + this.posz;
 			Vector3 vector5 = this.transform.position;
-			vector5.z = z3;
+			vector5.z = this.mytarget.transform.position.z + this.posz;
 			this.transform.position = vector5;
 			PlayerPrefs.SetFloat("posx", this.posx);
 			PlayerPrefs.SetFloat("posy", this.posy);
@@ -95,9 +87,8 @@ public class camerpos : MonoBehaviour
 		// Aim uses the offset position; z is then replaced by zoomcam as an absolute value, not
 		// relative to the target.
 		this.transform.LookAt(this.camtarget);
-		float z2 = this.zoomcam;
 		Vector3 vector6 = this.transform.position;
-		vector6.z = z2;
+		vector6.z = this.zoomcam;
 		this.transform.position = vector6;
 		// timA grows by smooth per second, passing 5 after about 0.5 s airborne, then is pinned at
 		// 6.

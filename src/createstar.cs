@@ -27,23 +27,20 @@ public static bool moveon  = true;//this bool is used to reset track position to
 	tim = 0;
 	
 	
-	float posx = stpoint.transform.position.x;
 	Vector3 startpos = transform.position;
-	startpos.x = posx;
+	startpos.x = stpoint.transform.position.x;
 	transform.position = startpos;
 
 	}
 	
 	public virtual void Update()
     {
-	float posy_local = posy;
 	Vector3 localposy = transform.position;
-	localposy.y = posy_local;
+	localposy.y = posy;
 	transform.position = localposy;
-	int z = 0;
 	Vector3 localpos;
 	localpos = transform.position;
-	localpos.z = z;
+	localpos.z = 0;
 	transform.position = localpos;
 	
 	// While moveon is true the spawner slides right at 300 units per second. It drops a coinbox
@@ -56,9 +53,8 @@ transform.Translate(300 * Time.deltaTime , 0 , 0);
 // Past endpoint it jumps back to stpoint and halts until moveon is set true again.
 if (!(transform.position.x <= endpoint.transform.position.x) )
 {
-	float posx = stpoint.transform.position.x;
 	Vector3 localpos2 = transform.position;
-	localpos2.x = posx;
+	localpos2.x = stpoint.transform.position.x;
 	transform.position = localpos2;
 	moveon = false;
 }

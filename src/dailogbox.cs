@@ -13,9 +13,8 @@ public class dailogbox : MonoBehaviour
 		// remove themselves at Start.
 		if ((dailogon == 2))
 		{
-			int x = 1000;
 			Vector3 vector = this.transform.position;
-			vector.x = x;
+			vector.x = 1000;
 			this.transform.position = vector;
 			Object.Destroy(this.gameObject);
 		}
@@ -34,9 +33,8 @@ public class dailogbox : MonoBehaviour
 		}
 		else if ((dailogon == 2))
 		{
-			int x1 = 1000;
 			Vector3 vector1 = this.transform.position;
-			vector1.x = x1;
+			vector1.x = 1000;
 			this.transform.position = vector1;
 			this.gameObject.SetActive(false);
 		}

@@ -11,9 +11,8 @@ public AudioClip button;
 	/// </summary>
 	public virtual void OnMouseDown ()
 	{
-	float a = 0.1f;
 	Color c = guiTexture.color;
-	c.a = a;	//reduce opacity
+	c.a = 0.1f;	//reduce opacity
 	guiTexture.color = c;
 	
 	audio.clip = button;
@@ -24,9 +23,8 @@ public AudioClip button;
 	
 	public virtual void OnMouseUp ()
     {
-	int a = 1;
 	Color c = guiTexture.color;
-	c.a = a;	//change the opacity
+	c.a = 1;	//change the opacity
 	guiTexture.color = c;
 	
 	}

@@ -138,17 +138,15 @@ public class forward : MonoBehaviour
                     {
                         // While forward is held, both wheels get a fixed z spin of -90, replacing
                         // their own spin.
-                        int rs = -90;
                         Vector3 localvel = backwheel.rigidbody.angularVelocity;
-                        localvel.z = rs;
+                        localvel.z = -90;
                         backwheel.rigidbody.angularVelocity = localvel;
                     }
 
                     if (Frontwheel)
                     {
-                        int rs = -90;
                         Vector3 localvel = Frontwheel.rigidbody.angularVelocity;
-                        localvel.z = rs;
+                        localvel.z = -90;
                         Frontwheel.rigidbody.angularVelocity = localvel;
                     }
 
@@ -174,17 +172,15 @@ public class forward : MonoBehaviour
 
                     if (backwheel)
                     {
-                        int rs = 90;
                         Vector3 localvel = backwheel.rigidbody.angularVelocity;
-                        localvel.z = rs;
+                        localvel.z = 90;
                         backwheel.rigidbody.angularVelocity = localvel;
                     }
 
                     if (Frontwheel)
                     {
-                        int rs = 90;
                         Vector3 localvel = Frontwheel.rigidbody.angularVelocity;
-                        localvel.z = rs;
+                        localvel.z = 90;
                         Frontwheel.rigidbody.angularVelocity = localvel;
                     }
 

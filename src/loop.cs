@@ -16,9 +16,8 @@ public float tim;
     {
 	if (stpoint)
     {		
-	float pos = stpoint.transform.position.x;
 	Vector3 localpos = transform.position;
-	localpos.x = pos;
+	localpos.x = stpoint.transform.position.x;
 	transform.position = localpos;
 	}
 	
@@ -46,9 +45,8 @@ public float tim;
 if (!(transform.position.x  <= endpoint.transform.position.x) )
 {
 
-	float pos = stpoint.transform.position.x;
 	Vector3 localpos = transform.position;
-	localpos.x = pos;
+	localpos.x = stpoint.transform.position.x;
 	transform.position = localpos;
 
 	// Random.Range with ints returns 1 to 4 here, so tracks 5 to 8 are never chosen on a wrap.

@@ -12,9 +12,9 @@ public class scrolllevels : MonoBehaviour
 
 
 	public virtual void Start()
-	{	int xx = 35;
+	{
 		Vector3 localpos = transform.position;
-		localpos.x = xx;
+		localpos.x = 35;
 		transform.position = localpos;
 	}
 	
@@ -23,27 +23,23 @@ public class scrolllevels : MonoBehaviour
 		// Clamps x to -35..35 and zeroes x velocity at either edge so the list stops there.
 		if ( !(this.transform.position.x > -35) )//to set boundary on extreme left and right
 		{
-			int vb = 0;
 			Vector3 localvel = rigidbody.velocity;
-			localvel.x = vb;
+			localvel.x = 0;
 			rigidbody.velocity = localvel;
 
-			int xx = -35;
 			Vector3 localpos = transform.position;
-			localpos.x = xx;
+			localpos.x = -35;
 			transform.position = localpos;
 		}
 
 		if ( !(transform.position.x < 35) )
 		{
-			int rr = 0;
 			Vector3 localvel = rigidbody.velocity;
-			localvel.x = rr;
+			localvel.x = 0;
 			rigidbody.velocity = localvel;
 
-			int yy = 35;
 			Vector3 localpos = transform.position;
-			localpos.x = yy;
+			localpos.x = 35;
 			transform.position = localpos;
 		}
 
@@ -70,9 +66,8 @@ public class scrolllevels : MonoBehaviour
 			if ( !(timA <= 2) )
 			{
 				
-				int abc = -50;
 				Vector3 localvel = rigidbody.velocity;
-				localvel.x = abc;
+				localvel.x = -50;
 				rigidbody.velocity = localvel;
 			}
 		}
@@ -84,9 +79,8 @@ public class scrolllevels : MonoBehaviour
 			if ( !(timB <= 2) )
 			{
 				
-				int abc = 50;
 				Vector3 localvel = rigidbody.velocity;
-				localvel.x = abc;
+				localvel.x = 50;
 				rigidbody.velocity = localvel;
 			}
 		}

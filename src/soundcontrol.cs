@@ -24,12 +24,9 @@ public class soundcontrol : MonoBehaviour
 		AudioListener.volume = PlayerPrefs.GetFloat("volumeintt");
 		// Alpha is the stored volume plus 0.2. Muted gives 0.2 and full gives 1.2, so the icon
 		// never fully fades.
-		float alpha = PlayerPrefs.GetFloat("volumeintt") + 0.2f;
 		Color color = guiTexture.color;
-		float setAlpha;
-		color.a = setAlpha = alpha;
-		Color setColor;
-		guiTexture.color = setColor = color;
+		color.a = PlayerPrefs.GetFloat("volumeintt") + 0.2f;
+		guiTexture.color = color;
 	}
 	
 	public virtual void OnMouseDown()

@@ -18,12 +18,9 @@ public class stopsound : MonoBehaviour
 	public virtual void Start()
 	{
 		// bgtexture1 starts hidden and is shown only while a press that mutes is held.
-		float alpha = 0;
 		Color color = bgtexture1.renderer.material.color;
-		float setAlpha;
-		color.a = setAlpha = alpha;
-		Color setColor;
-		bgtexture1.renderer.material.color = setColor = color;
+		color.a = 0;
+		bgtexture1.renderer.material.color = color;
 		// Counts launches in "soundck". On the first launch the count becomes 1, so volume
 		// defaults to 1.
 		soundck = (int)(PlayerPrefs.GetFloat("soundck") + 1);
@@ -45,32 +42,22 @@ public class stopsound : MonoBehaviour
 		// alpha 0.
 		vol = PlayerPrefs.GetFloat("vol");
 		AudioListener.volume = vol;
-		float alpha = vol;
 		Color color = renderer.material.color;
-		float setAlpha;
-		color.a = setAlpha = alpha;
-		Color setColor;
-		renderer.material.color = setColor = color;
+		color.a = vol;
+		renderer.material.color = color;
 	}
 
 	public virtual void OnMouseDown()
 	{
-		float shownAlpha;
-		Color shownColor;
-		float hiddenAlpha;
-		Color hiddenColor;
 		if (sound)
 		{
 			sound = false;
 			vol = 0;
 			PlayerPrefs.SetFloat("vol", vol);
 			PlayerPrefs.Save();
-			shownAlpha = 1f;
-			shownColor = bgtexture1.renderer.material.color;
-			float setShownAlpha;
-			shownColor.a = setShownAlpha = shownAlpha;
-			Color setShownColor;
-			bgtexture1.renderer.material.color = setShownColor = shownColor;
+			Color shownColor = bgtexture1.renderer.material.color;
+			shownColor.a = 1f;
+			bgtexture1.renderer.material.color = shownColor;
 		}
 		else if (!sound)
 		{
@@ -78,12 +65,9 @@ public class stopsound : MonoBehaviour
 			sound = true;
 			PlayerPrefs.SetFloat("vol", vol);
 			PlayerPrefs.Save();
-			hiddenAlpha = 0;
-			hiddenColor = bgtexture1.renderer.material.color;
-			float setHiddenAlpha;
-			hiddenColor.a = setHiddenAlpha = hiddenAlpha;
-			Color setHiddenColor;
-			bgtexture1.renderer.material.color = setHiddenColor = hiddenColor;
+			Color hiddenColor = bgtexture1.renderer.material.color;
+			hiddenColor.a = 0;
+			bgtexture1.renderer.material.color = hiddenColor;
 		}
 	}
 
@@ -92,11 +76,8 @@ public class stopsound : MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseUp()
 	{
-		float alpha = 0;
 		Color color = bgtexture1.renderer.material.color;
-		float setAlpha;
-		color.a = setAlpha = alpha;
-		Color setColor;
-		bgtexture1.renderer.material.color = setColor = color;
+		color.a = 0;
+		bgtexture1.renderer.material.color = color;
 	}
 }

@@ -8,29 +8,19 @@ public class tiltoption : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float dimAlpha;
-		Color dimColor;
-		float fullAlpha;
-		Color fullColor;
 		// The button dims to alpha 0.1 while tilt steering is on and shows full opacity when it is
 		// off.
 		if (tilt.h)
 		{
-			dimAlpha = 0.1f;
-			dimColor = guiTexture.color;
-			float setDimAlpha;
-			dimColor.a = setDimAlpha = dimAlpha;
-			Color setDimColor;
-			guiTexture.color = setDimColor = dimColor;
+			Color dimColor = guiTexture.color;
+			dimColor.a = 0.1f;
+			guiTexture.color = dimColor;
 		}
 		else if (!tilt.h)
 		{
-			fullAlpha = 1f;
-			fullColor = guiTexture.color;
-			float setFullAlpha;
-			fullColor.a = setFullAlpha = fullAlpha;
-			Color setFullColor;
-			guiTexture.color = setFullColor = fullColor;
+			Color fullColor = guiTexture.color;
+			fullColor.a = 1f;
+			guiTexture.color = fullColor;
 		}
 	}
 
