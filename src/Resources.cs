@@ -271,17 +271,17 @@ public class openurlweb : MonoBehaviour
 [Serializable]
 public class pause : MonoBehaviour
 {
-    private GameObject showmenuu;
-    private GameObject hidemenuu;
+    private GameObject showmenu;
+    private GameObject hidemenu;
     public static bool pauseon;
     public static bool pauseonB;
     public AudioClip button;
 
     public void Start()
     {
-        showmenuu = GameObject.Find("Paausemenu");
-        if (showmenuu)
-            showmenuu.SetActive(false);
+        showmenu = GameObject.Find("Paausemenu");
+        if (showmenu)
+            showmenu.SetActive(false);
         pauseon = false;
         pauseonB = false;
     }
@@ -298,8 +298,8 @@ public class pause : MonoBehaviour
         {
             // Everything driven by deltaTime stops until resume sets the scale back to 1.
             Time.timeScale = 0;
-            if (showmenuu)
-                showmenuu.SetActive(true);
+            if (showmenu)
+                showmenu.SetActive(true);
         }
     }
 }

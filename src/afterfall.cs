@@ -3,12 +3,12 @@ using UnityEngine;
 [System.Serializable]
 public class afterfall : MonoBehaviour
 {
-	private GameObject shoowmenu;
+	private GameObject showmenu;
 
 	public void Start()
 	{
 		// Find sees only active objects, so Crashrmenu must be active at Start or this stays null.
-		this.shoowmenu = GameObject.Find("Crashrmenu");
+		this.showmenu = GameObject.Find("Crashrmenu");
 	}
 
 	public void Update()
@@ -16,9 +16,9 @@ public class afterfall : MonoBehaviour
 	}
 	public void OnTriggerEnter(Collider col)
 	{
-		if (((col.gameObject.name == "character") && (this.shoowmenu)))
+		if (((col.gameObject.name == "character") && (this.showmenu)))
 		{
-			this.shoowmenu.SetActive(true);
+			this.showmenu.SetActive(true);
 			finishline.fin = true;
 			forward.gameOn = false;
 			Time.timeScale = 0;

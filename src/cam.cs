@@ -33,7 +33,7 @@ public class cam : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		var _joypad = this.joypad.GetComponent<Joystick>();
+		var campad = this.joypad.GetComponent<Joystick>();
 		if ((this.camchange == 1))
 		{
 			this.timer1 += 1;
@@ -44,9 +44,9 @@ public class cam : MonoBehaviour
 				onpress = false;
 				this.timer2 = 0;
 			}
-			Color guiTexture1 = this.guiTexture.color;
-			guiTexture1.a = 0.1f;
-			this.guiTexture.color = guiTexture1;
+			Color color = this.guiTexture.color;
+			color.a = 0.1f;
+			this.guiTexture.color = color;
 			// camerpos reads this flag every frame to pick which viewpoint to ease toward.
 			camerpos.camangle = true;
 		}
@@ -59,13 +59,13 @@ public class cam : MonoBehaviour
 				onpress = true;
 				this.timer1 = 0;
 			}
-			Color guiTexture = this.guiTexture.color;
-			guiTexture.a = 1f;
-			this.guiTexture.color = guiTexture;
+			Color color = this.guiTexture.color;
+			color.a = 1f;
+			this.guiTexture.color = color;
 			camerpos.camangle = false;
 		}
 
-		if (_joypad.IsFingerDown())
+		if (campad.IsFingerDown())
 		{
 			if (onpress)
 			{

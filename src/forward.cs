@@ -69,13 +69,13 @@ public class forward : MonoBehaviour
 
         // The pads are found by name in Start. Each must carry a Joystick, which is fetched again
         // every frame.
-        Joystick butefor = fTouchPad.GetComponent<Joystick>();
+        Joystick forpad = fTouchPad.GetComponent<Joystick>();
 
-        Joystick butebac = bTouchPad.GetComponent<Joystick>();
+        Joystick backpad = bTouchPad.GetComponent<Joystick>();
 
-        Joystick butero1 = r1TouchPad.GetComponent<Joystick>();
+        Joystick roll1pad = r1TouchPad.GetComponent<Joystick>();
 
-        Joystick butero2 = r2TouchPad.GetComponent<Joystick>();
+        Joystick roll2pad = r2TouchPad.GetComponent<Joystick>();
 
 
 
@@ -129,7 +129,7 @@ public class forward : MonoBehaviour
                 if (roar)
                     roar = false;
 
-                if (butefor.IsFingerDown() || Input.GetKey(KeyCode.RightArrow))	//right arrow or right touch arrow
+                if (forpad.IsFingerDown() || Input.GetKey(KeyCode.RightArrow))	//right arrow or right touch arrow
                 {
                     volcont = true;
 
@@ -165,7 +165,7 @@ public class forward : MonoBehaviour
                     }
                 }
 
-                if (butebac.IsFingerDown() || Input.GetKey(KeyCode.LeftArrow))	//left arrow or left touch arrow
+                if (backpad.IsFingerDown() || Input.GetKey(KeyCode.LeftArrow))	//left arrow or left touch arrow
                 {
                     volcont = true;
 
@@ -201,13 +201,13 @@ public class forward : MonoBehaviour
 
             // Roll works without moveoon and on the ground too, with torque 60000 scaled by frame
             // time.
-            if (butero1.IsFingerDown() || Input.GetKey(KeyCode.UpArrow))//control arrows to rotate in air
+            if (roll1pad.IsFingerDown() || Input.GetKey(KeyCode.UpArrow))//control arrows to rotate in air
             {
                 volcont = true;
                 rigidbody.AddTorque(new Vector3(0, 0, 60000) * Time.deltaTime);
             }
 
-            if (butero2.IsFingerDown() || Input.GetKey(KeyCode.DownArrow))
+            if (roll2pad.IsFingerDown() || Input.GetKey(KeyCode.DownArrow))
             {
                 volcont = true;
                 rigidbody.AddTorque(new Vector3(0, 0, -60000) * Time.deltaTime);

@@ -51,7 +51,7 @@ if (!(transform.position.x  <= endpoint.transform.position.x) )
 
 	// Random.Range with ints returns 1 to 4 here, so tracks 5 to 8 are never chosen on a wrap.
 	tracksselector.tracknum = Random.Range(1,5);
-	bgloop.g +=1;//enables different bg images..
+	bgloop.bgnum +=1;//enables different bg images..
 bgloop.bgloopon = true;//after getting change of bg image this bool is true to get into initial loop..
 
 createstar.moveon = true;//the starts are reset when it reaches the end point..

@@ -44,7 +44,7 @@ if ( loadonce == 1)
 	public virtual void Update ()
     {
 	
-	Joystick buteeng = joy.GetComponent<Joystick>();
+	Joystick campad = joy.GetComponent<Joystick>();
 	
 	// A crash pins roll at 270 regardless of input.
 	if ( crashh.crash) //set to right.
@@ -75,7 +75,7 @@ if ( loadonce == 1)
 	transform.localEulerAngles = new Vector3(0,roll,0);
 	
 	// While held, the target flips once roll passes 320 or 340, so the camera swings between them.
-	if (buteeng.IsFingerDown()  || Input.GetKey(KeyCode.A)  )
+	if (campad.IsFingerDown()  || Input.GetKey(KeyCode.A)  )
 	{
 		if (rollup)
 		{

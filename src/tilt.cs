@@ -5,11 +5,11 @@ using UnityEngine;
 public class tilt : MonoBehaviour
 {
 	[NonSerialized]
-	public static bool h;
+	public static bool tilton;
 
 	public virtual void Update()
 	{
-		if (h)
+		if (tilton)
 		{
 			Vector3 dir = Vector3.zero;
 			dir.y = -Input.acceleration.y;

@@ -10,13 +10,13 @@ public class tiltoption : MonoBehaviour
 	{
 		// The button dims to alpha 0.1 while tilt steering is on and shows full opacity when it is
 		// off.
-		if (tilt.h)
+		if (tilt.tilton)
 		{
 			Color dimColor = guiTexture.color;
 			dimColor.a = 0.1f;
 			guiTexture.color = dimColor;
 		}
-		else if (!tilt.h)
+		else if (!tilt.tilton)
 		{
 			Color fullColor = guiTexture.color;
 			fullColor.a = 1f;
@@ -25,21 +25,21 @@ public class tiltoption : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Flips the static tilt.h shared by every tilt component. The sound plays either way.
+	/// Flips the static tilt.tilton shared by every tilt component. The sound plays either way.
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		if (tilt.h)
+		if (tilt.tilton)
 		{
 			audio.clip = plysound;
 			audio.Play();
-			tilt.h = false;
+			tilt.tilton = false;
 		}
-		else if (!tilt.h)
+		else if (!tilt.tilton)
 		{
 			audio.clip = plysound;
 			audio.Play();
-			tilt.h = true;
+			tilt.tilton = true;
 		}
 	}
 }

@@ -17,7 +17,7 @@ public class rules : scene
         var axes = new GameObject("axes", typeof(Rigidbody), typeof(car));
         var tilter = new GameObject("tilter", typeof(tilt));
         var option = new GameObject("tilt option", typeof(GUITexture), typeof(AudioSource), typeof(tiltoption));
-        tilt.h = false;
+        tilt.tilton = false;
         Host.SetKey(KeyCode.RightArrow, true);
         Host.SetAxis("Vertical", 1);
         Host.SetAcceleration(new Vector3(0.5f, 0, 0));
