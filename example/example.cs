@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-//the start: does the engine's part for one level on the stand-in engine: builds the level as its
+//does the engine's part for one level on the stand-in engine: builds the level as its
 //scene would hold it, then plays it with the right arrow and prints what a player would see..
 public static class example
 {
